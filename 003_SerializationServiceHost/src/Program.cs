@@ -8,7 +8,7 @@ namespace SerializationService.Host
         static void Main(string[] args)
         {
             // With no base addresses given, endpoints must come from the configuration file.
-            ServiceHost host = new ServiceHost(typeof(DeskMeshService), new Uri[0]);
+            ServiceHost host = new ServiceHost(typeof(DeskMeshService));
             host.Open();
             Console.WriteLine("Service starts to listen...");
             Console.WriteLine("Press any key to stop...");
